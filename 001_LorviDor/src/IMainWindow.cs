@@ -327,6 +327,42 @@ namespace LorviDor
 	}
 
 	/// <summary>
+	/// The managed face of IMainWindowEvents: the runtime makes the provider named here for a control
+	/// object, and each event hands its handler on to that provider.
+	/// </summary>
+	[ComEventInterface(typeof(IMainWindowEvents), typeof(IMainWindowEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMainWindowEvents_Event
+	{
+		event IMainWindowEvents_destroyed_1EventHandler destroyed_1;
+
+		event IMainWindowEvents_objectNameChangedEventHandler objectNameChanged;
+
+		event IMainWindowEvents_windowTitleChangedEventHandler windowTitleChanged;
+
+		event IMainWindowEvents_windowIconTextChangedEventHandler windowIconTextChanged;
+
+		event IMainWindowEvents_customContextMenuRequestedEventHandler customContextMenuRequested;
+
+		event IMainWindowEvents_iconSizeChangedEventHandler iconSizeChanged;
+
+		event IMainWindowEvents_TestOpenFinishedEventHandler TestOpenFinished;
+
+		event IMainWindowEvents_SaveFinishedEventHandler SaveFinished;
+
+		event IMainWindowEvents_EmptySigFinishedEventHandler EmptySigFinished;
+
+		event IMainWindowEvents_GetEmptySigPosFinishedEventHandler GetEmptySigPosFinished;
+
+		event IMainWindowEvents_signalVeriyTsaEventHandler signalVeriyTsa;
+
+		event IMainWindowEvents_jsClickEventHandler jsClick;
+
+		event IMainWindowEvents_SignatureFinishedEventHandler SignatureFinished;
+
+		event IMainWindowEvents_CanebeSavedEventHandler CanebeSaved;
+	}
+
+	/// <summary>
 	/// Not exposed to COM; these delegates exist for managed handlers and each mirrors the
 	/// signature of the event with the same name.
 	/// </summary>
@@ -362,4 +398,16 @@ namespace LorviDor
 
 	[ComVisible(false)]
 	public delegate void IMainWindowEvents_CanebeSavedEventHandler();
+
+	[ComVisible(false)]
+	public delegate void IMainWindowEvents_objectNameChangedEventHandler([MarshalAs(UnmanagedType.BStr), In] string p_objectName);
+
+	[ComVisible(false)]
+	public delegate void IMainWindowEvents_windowTitleChangedEventHandler([MarshalAs(UnmanagedType.BStr), In] string p_title);
+
+	[ComVisible(false)]
+	public delegate void IMainWindowEvents_windowIconTextChangedEventHandler([MarshalAs(UnmanagedType.BStr), In] string p_iconText);
+
+	[ComVisible(false)]
+	public delegate void IMainWindowEvents_signalVeriyTsaEventHandler([In] sbyte p_psigvaluets);
 }
