@@ -72,7 +72,7 @@ namespace ALVIRIO {
             return true;
         }
         public int GetSealCount() {
-            return this.frm.alvirio.ValidSealNum;
+            return this.frm.alvirio.GetSealCount();
         }
         public bool Save(string nFilePath) {
             // The target path has to be set before SavePDFToNewPath, which saves to it.
