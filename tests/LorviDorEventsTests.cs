@@ -20,7 +20,8 @@ public class LorviDorEventsTests
         this.saved.Add(p_curfile);
     }
 
-    // Makes the provider as the runtime does: from the ComEventInterface attribute, over the control.
+    // Opens the test PDF with a save path set, then makes the provider as the runtime does: from the
+    // ComEventInterface attribute, over the control.
     private IMainWindowEvents_Event Events()
     {
         ComEventInterfaceAttribute link = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(IMainWindowEvents_Event), typeof(ComEventInterfaceAttribute));
