@@ -34,8 +34,10 @@ namespace ALVIRIO {
                 Image result = null;
                 Type declaringType = MethodBase.GetCurrentMethod().DeclaringType;
                 // The resource name is namespace-qualified, so here it becomes "ALVIRIO.ca.bmp".
-                using(Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", declaringType.Namespace, "ca.bmp"))) {
-                    result = Image.FromStream(stream);
+                using(Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", declaringType.Namespace, "ca.bmp")))
+                using(Image image = Image.FromStream(stream)) {
+                    // A copy, because an image read from a stream needs that stream open for its lifetime.
+                    result = new Bitmap(image);
                 }
                 return result;
             }
