@@ -329,17 +329,12 @@ namespace LorviDor
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            System.Guid tmpGuid = new System.Guid(
-                /* A43A92BA-107E-4283-9171-27C2E9D96E07 */
-                unchecked((int)0xA43A92BA), 0x107E, 0x4283, 0x91, 0x71, 0x27, 0xC2,
-                0xE9, 0xD9, 0x6E, 0x07);
+            System.Guid tmpGuid = typeof(IMainWindowEvents).GUID;
             // The connection point is looked up by the interface id of the event interface. If the
             // container does not expose that interface, FindConnectionPoint reports the failure as
             // an exception, and m_ConnectionPoint stays null, so the next add tries the lookup
             // again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out this.m_ConnectionPoint);
             // Each Init starts a new, empty list. This is safe only because Init runs when no
             // sinks are registered: either at the first add or after the last remove.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -367,12 +362,10 @@ namespace LorviDor
                 // for the same event. Each sink carries exactly one non-null delegate, so a sink
                 // only forwards the event it was created for.
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
-                // Advise hooks the sink to the control before its delegate field is assigned two
-                // lines below. An event the control raises in that gap reaches a sink whose fields
+                // Advise hooks the sink to the control before its delegate field is assigned on the
+                // next line. An event the control raises in that gap reaches a sink whose fields
                 // are all null and is dropped.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_destroyed_1Delegate = handler;
                 // The sink is added to the list only after Advise has succeeded. If Advise throws,
                 // the list is left unchanged and the lock is still released in the finally block.
@@ -456,11 +449,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before its delegate is set, so an objectNameChanged event
                 // raised during this window is not delivered to the handler.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_objectNameChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -525,11 +516,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so a title change raised at
                 // that moment is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_windowTitleChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -594,11 +583,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so an icon text change raised
                 // in that gap is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_windowIconTextChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -662,11 +649,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised first and its delegate set afterwards, so a context menu
                 // request raised in between is dropped.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_customContextMenuRequestedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -731,11 +716,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // An icon size change raised between Advise and the delegate assignment reaches a
                 // sink with only null fields and is dropped.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_iconSizeChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -799,11 +782,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so an open event raised in
                 // that window is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_TestOpenFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -867,11 +848,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before its delegate is set. A save event raised in between
                 // does not reach the handler, and its string goes back to the control unchanged.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_SaveFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -935,11 +914,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so an event raised in that gap
                 // is dropped.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_EmptySigFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -1003,11 +980,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored. An event raised during this
                 // window is not delivered, and its string is returned unchanged.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_GetEmptySigPosFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -1070,11 +1045,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so a value sent by the control
                 // in that gap is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_signalVeriyTsaDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -1138,11 +1111,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so a click raised in that
                 // window is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_jsClickDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -1205,11 +1176,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before the handler is stored, so a signature event raised in
                 // that gap is dropped.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_SignatureFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
@@ -1272,11 +1241,9 @@ namespace LorviDor
                     this.Init();
                 }
                 LorviDor.IMainWindowEvents_SinkHelper tmpSink = new LorviDor.IMainWindowEvents_SinkHelper();
-                int tmpCookie = 0;
                 // The sink is advised before its delegate is set, so an event raised in that
                 // window is not delivered.
-                this.m_ConnectionPoint.Advise(tmpSink, out tmpCookie);
-                tmpSink.m_dwCookie = tmpCookie;
+                this.m_ConnectionPoint.Advise(tmpSink, out tmpSink.m_dwCookie);
                 tmpSink.m_CanebeSavedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(tmpSink);
             }
