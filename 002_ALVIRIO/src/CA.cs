@@ -31,15 +31,13 @@ namespace ALVIRIO {
         }
         public Image Icon {
             get {
-                Image result = null;
                 Type declaringType = MethodBase.GetCurrentMethod().DeclaringType;
                 // The resource name is namespace-qualified, so here it becomes "ALVIRIO.ca.bmp".
                 using(Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", declaringType.Namespace, "ca.bmp")))
                 using(Image image = Image.FromStream(stream)) {
                     // A copy, because an image read from a stream needs that stream open for its lifetime.
-                    result = new Bitmap(image);
+                    return new Bitmap(image);
                 }
-                return result;
             }
         }
         public string Version {
@@ -86,8 +84,7 @@ namespace ALVIRIO {
         /// Returns an empty dictionary for every i.
         /// </summary>
         public Dictionary<string, string> GetSignInfo(int i) {
-            Dictionary<string, string> result = new Dictionary<string, string>();
-            return result;
+            return new Dictionary<string, string>();
         }
         public string GetSignList() {
             return "";
